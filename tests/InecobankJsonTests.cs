@@ -14,8 +14,9 @@ public sealed class InecobankJsonTests
     [InlineData("{'v':true}", null, null)]
     public void GetString_AndGetText_ReadByKind(string json, string? expectedString, string? expectedText)
     {
-        Assert.Equal(expectedString, InecobankJson.GetString(Root(json), "v"));
-        Assert.Equal(expectedText, InecobankJson.GetText(Root(json), "v"));
+        var root = Root(json);
+        Assert.Equal(expectedString, InecobankJson.GetString(root, "v"));
+        Assert.Equal(expectedText, InecobankJson.GetText(root, "v"));
     }
 
     [Theory]
@@ -43,8 +44,9 @@ public sealed class InecobankJsonTests
     [InlineData("{}", null, false)]
     public void GetPaymentAmount_ReadsInsidePaymentAmountInfo(string json, long? expected, bool unreadable)
     {
-        Assert.Equal(expected, InecobankJson.GetPaymentAmount(Root(json), "v"));
-        Assert.Equal(unreadable, InecobankJson.IsPaymentAmountUnreadable(Root(json), "v"));
+        var root = Root(json);
+        Assert.Equal(expected, InecobankJson.GetPaymentAmount(root, "v"));
+        Assert.Equal(unreadable, InecobankJson.IsPaymentAmountUnreadable(root, "v"));
     }
 
     [Theory]
