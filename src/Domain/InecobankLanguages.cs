@@ -22,7 +22,7 @@ internal static class InecobankLanguages
         InecobankLanguage.Armenian => ArmenianCode,
         InecobankLanguage.Russian => RussianCode,
         InecobankLanguage.English => EnglishCode,
-        _ => throw new System.ArgumentOutOfRangeException(nameof(language), language, "The language is not defined."),
+        _ => throw new ArgumentOutOfRangeException(nameof(language), language, "The language is not defined."),
     };
 
     public static bool TryParse(string? text, out InecobankLanguage language)
